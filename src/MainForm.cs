@@ -725,10 +725,10 @@ namespace CymeRo
             // Any drag left over from before starts off.
             blnMouseDrag = false;
 
-            // The text goes to 10 and then to 1, so the final write differs from what the box held
+            // The value goes to 10 and then to 1, so the final write differs from what the box held
             // just before it. numDetect_ValueChanged is what copies a pattern into the controls.
-            numDetect.Text = "10";
-            numDetect.Text = "1";
+            numDetect.Value = 10;
+            numDetect.Value = 1;
 
         }
 

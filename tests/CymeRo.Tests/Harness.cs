@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using OpenCvSharp;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CymeRo.Tests
+{
+    /// <summary>
+    /// The program started as Program.Main starts it, in a temporary working folder that holds the
+    /// shipped CymeRo.xml. Handlers are called as the controls call them.
+    /// </summary>
+    sealed class App : IDisposable
+    {
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "cymero-" + Guid.NewGuid().ToString("N"));
+        public MainForm Form;
+        private readonly string strOldDir = Environment.CurrentDirectory;
+
+        public App(bool blnSettings = true)
+        {
+            Directory.CreateDirectory(Dir);
+            if (blnSettings)
+            {
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CymeRo.xml"), Path.Combine(Dir, "CymeRo.xml"));
+            }
+            Environment.CurrentDirectory = Dir;
+        }
+
+        public MainForm Start()
+        {
+            Form?.Dispose();
+            Form = new MainForm();
+            Form.Show();
+            Application.DoEvents();
+            return Form;
+        }
+
+        public T Get<T>(string strName) => (T)typeof(MainForm).GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+
+        public ParameterClass Settings => Get<ParameterClass>("iniParameter");
+
+        public System.Data.DataTable Table(string strName) => Get<System.Data.DataSet>("dsAnalyze").Tables[strName];
+
+        public object Call(string strHandler, object sender = null, EventArgs e = null)
+        {
+            try
+            {
+                return typeof(MainForm).GetMethod(strHandler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, new[] { sender ?? Form, e ?? EventArgs.Empty });
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        /// <summary>
+        /// Picks the folder as a user types it, then checks the named files and leaves the grid.
+        /// </summary>
+        public void SelectFiles(string strFolder, params string[] strNames)
+        {
+            Get<TextBox>("txtMovieFolder").Text = strFolder;
+            Call("txtMovieFolder_Leave");
+            foreach (DataGridViewRow row in Get<DataGridView>("grdMovieFile").Rows)
+            {
+                row.Cells[0].Value = strNames.Contains(row.Cells[1].Value.ToString());
+            }
+            Call("grdMovieFile_Leave");
+        }
+
+        /// <summary>
+        /// Pumps messages until the condition holds, at most 30 s.
+        /// </summary>
+        public static void WaitFor(Func<bool> condition)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(sw.Elapsed.TotalSeconds < 30, "timed out");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        public void Dispose()
+        {
+            Form?.Dispose();
+            Environment.CurrentDirectory = strOldDir;
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
+        }
+    }
+
+    /// <summary>
+    /// Answers each modal window with the given result and keeps the text of each message box.
+    /// </summary>
+    sealed class Dialogs : IDisposable
+    {
+        public readonly List<string> Texts = new List<string>();
+        public DialogResult Answer;
+        public Action<Form, string> OnDialog;
+        private readonly Timer timer = new Timer { Interval = 50 };
+
+        public Dialogs(DialogResult answer = DialogResult.OK)
+        {
+            Answer = answer;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                    OnDialog?.Invoke(f, Texts.Last());
+                    f.DialogResult = Answer;
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose() => timer.Dispose();
+    }
+
+    static class Program
+    {
+        /// <summary>
+        /// A child process for the paths that end the process with Environment.Exit: starts the
+        /// program in the folder args[0], prints each message box and answers it with OK; with
+        /// "quit" it then presses 終了.
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            Environment.CurrentDirectory = args[0];
+            Dialogs dialogs = new Dialogs { OnDialog = (f, s) => Console.WriteLine(s) };
+            MainForm form = new MainForm();
+            form.Show();
+            if (args.Length > 1 && args[1] == "quit")
+            {
+                typeof(MainForm).GetMethod("btnQuit_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+            }
+        }
+
+        /// <summary>
+        /// Runs the child process on a folder and returns what it printed.
+        /// </summary>
+        public static string Run(string strDir, string strMode = "")
+        {
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + typeof(Program).Assembly.Location + "\" \"" + strDir + "\" " + strMode)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            using (Process p = Process.Start(psi))
+            {
+                string strOut = p.StandardOutput.ReadToEnd();
+                Assert.True(p.WaitForExit(60000));
+                Assert.Equal(0, p.ExitCode);
+                return strOut;
+            }
+        }
+    }
+
+    static class Video
+    {
+        /// <summary>
+        /// Writes a 320×180 MJPG AVI at 30 fps: a grey background and a white 60×60 block that
+        /// moves across it during frames from..to (indices, inclusive), absent before and after.
+        /// </summary>
+        public static string Make(string strDir, string strName, int intFrames, int intFrom = -1, int intTo = -1)
+        {
+            string strPath = Path.Combine(strDir, strName);
+            using (VideoWriter writer = new VideoWriter(strPath, FourCC.MJPG, 30, new OpenCvSharp.Size(320, 180), true))
+            {
+                for (int i = 0; i < intFrames; i++)
+                {
+                    using (Mat frame = new Mat(180, 320, MatType.CV_8UC3, new Scalar(100, 100, 100)))
+                    {
+                        if (i >= intFrom && i <= intTo)
+                        {
+                            frame.Rectangle(new Rect(10 + 3 * (i - intFrom) % 240, 60, 60, 60), Scalar.White, -1);
+                        }
+                        writer.Write(frame);
+                    }
+                }
+            }
+            return strPath;
+        }
+    }
+}
