@@ -37,7 +37,7 @@ namespace CymeRo
         //動画にフルパスを取得
         private string GetMovieFullPath(int intFileNo)
         {
-            return iniParameter.tabPage1.mfcFiles[intFileNo].strFilePath + "\\" + iniParameter.tabPage1.mfcFiles[intFileNo].strFileName;
+            return iniParameter.tabPage1.mfcFiles[intFileNo].strFilePath + System.IO.Path.DirectorySeparatorChar + iniParameter.tabPage1.mfcFiles[intFileNo].strFileName;
         }
 
 

@@ -131,6 +131,8 @@ namespace CymeRo
         {
             //DataSet
             dsAnalyze = new DataSet();
+            // The filter views compare names case-sensitively.
+            dsAnalyze.CaseSensitive = true;
 
             // 最終更新日時 is a string column. CreateMovieFileList stores the DateTime as text, and
             // grdMovieFile_Leave parses it back with Convert.ToDateTime.
@@ -237,7 +239,7 @@ namespace CymeRo
             // intFileNo indexes the checked files in mfcFiles, not grid rows. The array is filled
             // only when grdMovieFile loses focus, so index 0 is the first checked row in grid
             // order at that moment.
-            return iniParameter.tabPage1.mfcFiles[intFileNo].strFilePath + @"\" + iniParameter.tabPage1.mfcFiles[intFileNo].strFileName;
+            return iniParameter.tabPage1.mfcFiles[intFileNo].strFilePath + Path.DirectorySeparatorChar + iniParameter.tabPage1.mfcFiles[intFileNo].strFileName;
         }
 
         /// <summary>
@@ -495,19 +497,22 @@ namespace CymeRo
                 }
 
                 // Must be false before DataSource is set, or the grid adds its own columns for the
-                // table. The four designer columns are then bound by name.
+                // table. The four designer columns are named first: Mono maps them by name only
+                // when the table is bound.
                 grdMovieFile.AutoGenerateColumns = false;
 
-                this.grdMovieFile.DataSource = dtMF;
                 this.grdMovieFile.Columns[0].DataPropertyName = "選択";
                 this.grdMovieFile.Columns[1].DataPropertyName = "ファイル名";
                 this.grdMovieFile.Columns[2].DataPropertyName = "サイズ";
                 this.grdMovieFile.Columns[3].DataPropertyName = "最終更新日時";
+                this.grdMovieFile.DataSource = dtMF;
 
                 // "#,0" groups thousands, e.g. 1234 shows as 1,234.
                 txtMovieCount.Text = dtMF.Rows.Count.ToString("#,0");
             }
-         
+
+            // As in TabPage1Initialize, the menu is attached only when there are rows.
+            this.grdMovieFile.ContextMenuStrip = dtMF.Rows.Count > 0 ? contextMenuStripMovieFile : null;
         }
 
         /// <summary>
@@ -630,13 +635,10 @@ namespace CymeRo
             // extension gives an empty suffix, which every name ends with, so all rows stay.
             strFileName = grdMovieFile.Rows[grdMovieFile.CurrentRow.Index].Cells[1].Value.ToString();
 
-            var query = from dtRow in dtTable.AsEnumerable()
-                        where dtRow.Field<string>("ファイル名").EndsWith(System.IO.Path.GetExtension(strFileName))
-                        select dtRow;
-
             // The view covers the matching rows only; the table keeps all of them, which the count
-            // shows as "(shown / total)".
-            DataView dv = query.AsDataView();
+            // shows as "(shown / total)". Mono has no AsDataView for a query, so the view's filter
+            // is LIKE '*<extension>' with quotes and wildcard characters escaped.
+            DataView dv = new DataView(dtTable, "ファイル名 LIKE '*" + System.Text.RegularExpressions.Regex.Replace(System.IO.Path.GetExtension(strFileName).Replace("'", "''"), @"[*%\[\]]", "[$0]") + "'", "", DataViewRowState.CurrentRows);
 
             this.grdMovieFile.DataSource = dv;
 
@@ -1316,7 +1318,6 @@ namespace CymeRo
             // grid.
             grdResult.AutoGenerateColumns = false;
 
-            this.grdResult.DataSource = dtWKAR;
             this.grdResult.Columns[1].DataPropertyName = "№";
             this.grdResult.Columns[0].DataPropertyName = "選択";
             this.grdResult.Columns[2].DataPropertyName = "イメージ読込";
@@ -1330,6 +1331,8 @@ namespace CymeRo
             this.grdResult.Columns["grd2DetectTime"].DataPropertyName = "検知フレーム時刻";
             this.grdResult.Columns["grd2Second"].DataPropertyName = "記録時間";
             this.grdResult.Columns["grd2PlayCount"].DataPropertyName = "再生回数";
+            // Bound after the names are set, as Mono maps the columns only when bound.
+            this.grdResult.DataSource = dtWKAR;
 
             txtDataCount.Text = this.grdResult.Rows.Count.ToString("#,0");
             if (dtWKAR.Rows.Count > 0)
@@ -1392,7 +1395,7 @@ namespace CymeRo
                     sbFileName = new StringBuilder();
 
                     sbFileName.Append((string)dr[4]);
-                    sbFileName.Append(@"\");
+                    sbFileName.Append(Path.DirectorySeparatorChar);
                     sbFileName.Append((string)dr[5]);
 
                     dblFrameNo = (Double)dr[9];
@@ -1615,11 +1618,7 @@ namespace CymeRo
             // from different folders are kept together.
             strFileName = grdResult.Rows[grdResult.CurrentRow.Index].Cells[5].Value.ToString();
 
-            var query = from dtRow in dtTable.AsEnumerable()
-                        where dtRow.Field<string>("ファイル名") == strFileName
-                        select dtRow;
-
-            DataView dv = query.AsDataView();
+            DataView dv = new DataView(dtTable, "ファイル名 = '" + strFileName.Replace("'", "''") + "'", "", DataViewRowState.CurrentRows);
 
             this.grdResult.DataSource = dv;
 
@@ -1643,11 +1642,7 @@ namespace CymeRo
             String strWK = grdResult.Rows[grdResult.CurrentRow.Index].Cells[5].Value.ToString();
 
             // Keeps rows never played, regardless of the current row.
-            var query = from dtRow in dtAR.AsEnumerable()
-                        where dtRow.Field<int>("再生回数") == 0
-                        select dtRow;
-
-            DataView dv = query.AsDataView();
+            DataView dv = new DataView(dtAR, "再生回数 = 0", "", DataViewRowState.CurrentRows);
 
             this.grdResult.DataSource = dv;
 
@@ -1801,14 +1796,14 @@ namespace CymeRo
 
                 //動画ファイル名
                 sb.Append(folderBrowserDialogOutputFile.SelectedPath);
-                sb.Append(@"\");
+                sb.Append(Path.DirectorySeparatorChar);
                 sb.Append(Path.GetFileNameWithoutExtension(rowData.Cells[5].Value.ToString()));
                 sb.Append("_");
                 sb.Append(rowData.Cells[7].Value.ToString());
                 sb.Append(".avi");
 
                 // Written as Motion JPEG at the row's frame rate and the source frame size.
-                using (VideoCapture capture = new VideoCapture(rowData.Cells[4].Value?.ToString() + @"\" + rowData.Cells[5].Value?.ToString()))
+                using (VideoCapture capture = new VideoCapture(rowData.Cells[4].Value?.ToString() + Path.DirectorySeparatorChar + rowData.Cells[5].Value?.ToString()))
                 using (VideoWriter writer = new VideoWriter(sb.ToString(), FourCC.MJPG, Convert.ToDouble(rowData.Cells[6].Value), new OpenCvSharp.Size(capture.FrameWidth, capture.FrameHeight), true))
                 using (Mat img = new Mat())
                 {

@@ -20,6 +20,8 @@ namespace CymeRo.Tests
     {
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "cymero-" + Guid.NewGuid().ToString("N"));
         public MainForm Form;
+        public readonly Dialogs Dialogs = new Dialogs();
+        public List<string> StartTexts;
         private readonly string strOldDir = Environment.CurrentDirectory;
 
         public App(bool blnSettings = true)
@@ -38,6 +40,9 @@ namespace CymeRo.Tests
             Form = new MainForm();
             Form.Show();
             Application.DoEvents();
+            // What the start showed is kept apart from what the test does after it.
+            StartTexts = Dialogs.Texts.ToList();
+            Dialogs.Texts.Clear();
             return Form;
         }
 
@@ -89,6 +94,7 @@ namespace CymeRo.Tests
 
         public void Dispose()
         {
+            Dialogs.Dispose();
             Form?.Dispose();
             Environment.CurrentDirectory = strOldDir;
             try { Directory.Delete(Dir, true); } catch (IOException) { }

@@ -9,7 +9,6 @@ namespace CymeRo.Tests
         public void StartShowsPatternOneFromShippedSettings()
         {
             using (App app = new App())
-            using (Dialogs dialogs = new Dialogs())
             {
                 app.Start();
 
@@ -21,7 +20,7 @@ namespace CymeRo.Tests
                 Assert.NotEqual(app.Settings.tabPage2.dcPattern[9].strPatternName, pattern1.strPatternName);
                 Assert.Equal(4, app.Get<TabControl>("tabControl").TabPages.Count);
                 // The shipped settings name no folder yet, so the start asks for one.
-                Assert.Equal(new[] { "正しいフォルダを指定して下さい。" }, dialogs.Texts);
+                Assert.Equal(new[] { "正しいフォルダを指定して下さい。" }, app.StartTexts);
             }
         }
 
