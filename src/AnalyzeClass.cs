@@ -55,14 +55,12 @@ namespace CymeRo
             //ヒストグラムを求める
             Cv2.CalcHist(new Mat[] { imageGray }, new int[] { 0 }, new Mat(), matHist, 1, new int[] { 256 }, new Rangef[] { new Rangef(0f, 256f) });
 
-            //正規化
-            Cv2.Normalize(matHist, matHist, 1, 0, NormTypes.L2);
-
             //グラフの最小値から順に積算していく
             int count;
             for (count = 0; count <= 255; count++)
             {
-                intDistributed += matHist.Get<int>(count);
+                // Each bin holds its pixel count as a float.
+                intDistributed += Convert.ToInt32(matHist.Get<float>(count));
 
                 //データ数の指定したパーセンタイルを超える値をその画像の中央値とする
                 if (intDistributed >= intDistCount)
@@ -315,9 +313,9 @@ namespace CymeRo
                             }
                             else
                             {
-                                // capFrameMax / 100 is integer division before scaling, e.g. 1050
-                                // frames at bar 50 gives 10 * 50 = 500, not 525.
-                                capture.PosFrames = Convert.ToInt32((capFrameMax / 100) * frmMain.barPlay.Value);
+                                // The bar is a percentage of all frames, e.g. 1050 frames at bar 50
+                                // gives 525.
+                                capture.PosFrames = capFrameMax * frmMain.barPlay.Value / 100;
                             }
                             capFramePOS = capture.PosFrames;
                             frmMain.txtFremePos.Text = capFramePOS.ToString();
@@ -396,6 +394,8 @@ namespace CymeRo
 
                                 lstResult.Add(DetResult);
                             }
+
+                            nextAnalyzeFrame = capFramePOS + analyzeFPS;
                         }
 
                         //解析中の動画表示
@@ -411,8 +411,6 @@ namespace CymeRo
                             imaDetImage.CopyTo(imaRefImage);
                             nextRefreshFrame = capFramePOS + refreshFPS;
                         }
-
-                        nextAnalyzeFrame = capFramePOS + analyzeFPS;
 
                         // Substring(0,8) keeps hh:mm:ss. This needs TimeSpan text of at least 8
                         // characters, which holds below one day.

@@ -49,7 +49,7 @@ namespace CymeRo.Tests
             using (App app = new App())
             {
                 app.Start();
-                Video.Make(app.Dir, "cam.avi", 150, 60, 89);
+                Video.Make(app.Dir, "cam.avi", 150, Video.Block(60, 89));
                 app.SelectFiles(app.Dir, "cam.avi");
                 CheckBox chkArea = app.Get<CheckBox>("chkArea");
                 PictureBox picView = app.Get<PictureBox>("picView");

@@ -71,6 +71,8 @@ namespace CymeRo.Tests
         {
             Get<TextBox>("txtMovieFolder").Text = strFolder;
             Call("txtMovieFolder_Leave");
+            // Sorted by name, so the selection keeps the order of the names.
+            Get<DataGridView>("grdMovieFile").Sort(Get<DataGridView>("grdMovieFile").Columns[1], System.ComponentModel.ListSortDirection.Ascending);
             foreach (DataGridViewRow row in Get<DataGridView>("grdMovieFile").Rows)
             {
                 row.Cells[0].Value = strNames.Contains(row.Cells[1].Value.ToString());
@@ -173,27 +175,36 @@ namespace CymeRo.Tests
     static class Video
     {
         /// <summary>
-        /// Writes a 320×180 MJPG AVI at 30 fps: a grey background and a white 60×60 block that
-        /// moves across it during frames from..to (indices, inclusive), absent before and after.
+        /// Writes a 320×180 AVI at 30 fps, lossless (FFV1) so that single pixels stay as drawn, on a grey
+        /// (100) background; draw paints frame i.
         /// </summary>
-        public static string Make(string strDir, string strName, int intFrames, int intFrom = -1, int intTo = -1)
+        public static string Make(string strDir, string strName, int intFrames, Action<int, Mat> draw = null)
         {
             string strPath = Path.Combine(strDir, strName);
-            using (VideoWriter writer = new VideoWriter(strPath, FourCC.MJPG, 30, new OpenCvSharp.Size(320, 180), true))
+            using (VideoWriter writer = new VideoWriter(strPath, VideoWriter.FourCC('F', 'F', 'V', '1'), 30, new OpenCvSharp.Size(320, 180), true))
             {
                 for (int i = 0; i < intFrames; i++)
                 {
                     using (Mat frame = new Mat(180, 320, MatType.CV_8UC3, new Scalar(100, 100, 100)))
                     {
-                        if (i >= intFrom && i <= intTo)
-                        {
-                            frame.Rectangle(new Rect(10 + 3 * (i - intFrom) % 240, 60, 60, 60), Scalar.White, -1);
-                        }
+                        draw?.Invoke(i, frame);
                         writer.Write(frame);
                     }
                 }
             }
             return strPath;
         }
+
+        /// <summary>
+        /// A 60×60 block at y 60 that moves right by step pixels a frame from x 10 during frames
+        /// from..to (inclusive), absent before and after.
+        /// </summary>
+        public static Action<int, Mat> Block(int intFrom, int intTo, int intGrey = 255, int intStep = 3) => (i, frame) =>
+        {
+            if (i >= intFrom && i <= intTo)
+            {
+                frame.Rectangle(new Rect(10 + intStep * (i - intFrom), 60, 60, 60), new Scalar(intGrey, intGrey, intGrey), -1);
+            }
+        };
     }
 }
