@@ -1526,9 +1526,10 @@ namespace CymeRo
                     // is skipped.
                     if (Convert.ToBoolean(grdResult.Rows[i].Cells[0].Value))
                     {
-                        // Removing a bound row deletes its DataRow from the table. No video file
-                        // is touched.
-                        grdResult.Rows.RemoveAt(i);
+                        // Deleting the row's DataRowView deletes its DataRow from the table, and the
+                        // grid drops the row (Mono's Rows.RemoveAt leaves the table as it was). No
+                        // video file is touched.
+                        ((DataRowView)grdResult.Rows[i].DataBoundItem).Delete();
                     }
                 }
 
@@ -1641,7 +1642,12 @@ namespace CymeRo
 
             String strWK = grdResult.Rows[grdResult.CurrentRow.Index].Cells[5].Value.ToString();
 
-            // Keeps rows never played, regardless of the current row.
+            // Keeps rows never played, regardless of the current row. The view's filter reads
+            // committed values, so a count the grid is still editing in its row is committed first.
+            foreach (DataRow dr in dtAR.Rows)
+            {
+                dr.EndEdit();
+            }
             DataView dv = new DataView(dtAR, "再生回数 = 0", "", DataViewRowState.CurrentRows);
 
             this.grdResult.DataSource = dv;
@@ -1810,10 +1816,10 @@ namespace CymeRo
                     capture.PosFrames = Convert.ToInt32(rowData.Cells[7].Value);
 
                     // PosFrames moves past each frame read, so frames from start to end inclusive
-                    // are written: 300 to 750 gives 451 frames.
-                    while (!(capture.PosFrames > Convert.ToInt32(rowData.Cells[8].Value)))
+                    // are written: 300 to 750 gives 451 frames. An end at the frame count stops
+                    // after the video's last frame, where Read fails.
+                    while (!(capture.PosFrames > Convert.ToInt32(rowData.Cells[8].Value)) && capture.Read(img))
                     {
-                        capture.Read(img);
                         writer.Write(img);
                     }
                 }

@@ -29,9 +29,11 @@ namespace CymeRo.Tests
             Directory.CreateDirectory(Dir);
             if (blnSettings)
             {
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CymeRo.xml"), Path.Combine(Dir, "CymeRo.xml"));
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "shipped", "CymeRo.xml"), Path.Combine(Dir, "CymeRo.xml"));
             }
             Environment.CurrentDirectory = Dir;
+            // The file dialogs start on the desktop folder, which Mono's dialog needs to exist.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
         }
 
         public MainForm Start()
@@ -110,23 +112,49 @@ namespace CymeRo.Tests
     {
         public readonly List<string> Texts = new List<string>();
         public DialogResult Answer;
-        public Action<Form, string> OnDialog;
+        /// <summary>
+        /// Called with each new dialog and its text; true when it has answered the dialog itself.
+        /// </summary>
+        public Func<Form, string, bool> OnDialog = (f, s) => false;
+        public Func<Form, bool> CanClose = f => true;
         private readonly Timer timer = new Timer { Interval = 50 };
+        private readonly HashSet<Form> answered = new HashSet<Form>();
 
         public Dialogs(DialogResult answer = DialogResult.OK)
         {
             Answer = answer;
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                // A dialog may be shown again later; it counts as new once it has been hidden.
+                answered.RemoveWhere(f => !f.Visible);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !answered.Contains(f) && CanClose(f)).ToList())
                 {
+                    answered.Add(f);
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
-                    OnDialog?.Invoke(f, Texts.Last());
-                    f.DialogResult = Answer;
+                    if (!OnDialog(f, Texts.Last()))
+                    {
+                        f.DialogResult = Answer;
+                    }
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// For a file dialog: the user types the file's full name in the working folder and
+        /// presses Save or Open, after the tick, so that a question it asks is answered too.
+        /// </summary>
+        public static bool AcceptFile(Form f, string strText)
+        {
+            ComboBox name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Text.EndsWith(".xml"));
+            if (name == null)
+            {
+                return false;
+            }
+            name.Text = Path.Combine(Environment.CurrentDirectory, Path.GetFileName(name.Text));
+            f.BeginInvoke((Action)(() => f.AcceptButton.PerformClick()));
+            return true;
         }
 
         public void Dispose() => timer.Dispose();
@@ -136,18 +164,22 @@ namespace CymeRo.Tests
     {
         /// <summary>
         /// A child process for the paths that end the process with Environment.Exit: starts the
-        /// program in the folder args[0], prints each message box and answers it with OK; with
-        /// "quit" it then presses 終了.
+        /// program in the folder args[0], prints each dialog's text and answers it with OK; with
+        /// "load-quit" it then presses 解析結果読込 and 終了.
         /// </summary>
         [STAThread]
         static void Main(string[] args)
         {
             Environment.CurrentDirectory = args[0];
-            Dialogs dialogs = new Dialogs { OnDialog = (f, s) => Console.WriteLine(s) };
+            Dialogs dialogs = new Dialogs { OnDialog = (f, s) => { Console.WriteLine(s); return Dialogs.AcceptFile(f, s); } };
             MainForm form = new MainForm();
             form.Show();
-            if (args.Length > 1 && args[1] == "quit")
+            if (args.Length > 1 && args[1] == "load-quit")
             {
+                typeof(MainForm).GetMethod("btnResultLoad_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+                // The user quits once the thumbnails are in.
+                System.ComponentModel.BackgroundWorker bw = (System.ComponentModel.BackgroundWorker)typeof(MainForm).GetField("bw", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                App.WaitFor(() => !bw.IsBusy);
                 typeof(MainForm).GetMethod("btnQuit_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
             }
         }
