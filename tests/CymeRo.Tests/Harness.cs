@@ -165,7 +165,7 @@ namespace CymeRo.Tests
         /// <summary>
         /// A child process for the paths that end the process with Environment.Exit: starts the
         /// program in the folder args[0], prints each dialog's text and answers it with OK; with
-        /// "load-quit" it then presses 解析結果読込 and 終了.
+        /// "load-quit" it then presses 解析結果読込, renames pattern 2 and presses 終了.
         /// </summary>
         [STAThread]
         static void Main(string[] args)
@@ -180,6 +180,9 @@ namespace CymeRo.Tests
                 // The user quits once the thumbnails are in.
                 System.ComponentModel.BackgroundWorker bw = (System.ComponentModel.BackgroundWorker)typeof(MainForm).GetField("bw", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
                 App.WaitFor(() => !bw.IsBusy);
+                // and renames pattern 2 on page ②.
+                ((NumericUpDown)typeof(MainForm).GetField("numDetect", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Value = 2;
+                ((TextBox)typeof(MainForm).GetField("txtDetectName", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Text = "夜間";
                 typeof(MainForm).GetMethod("btnQuit_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
             }
         }

@@ -182,7 +182,7 @@ namespace CymeRo.Tests
         }
 
         [Fact]
-        public void QuitKeepsListAndPlayCountsForNextStart()
+        public void QuitKeepsListPlayCountsAndPatternsForNextStart()
         {
             using (App app = new App())
             {
@@ -191,7 +191,7 @@ namespace CymeRo.Tests
                 app.Dialogs.OnDialog = Dialogs.AcceptFile;
                 app.Call("btnResultSave_Click");
 
-                // Another run of the program loads the list and quits.
+                // Another run of the program loads the list, renames pattern 2 and quits.
                 Assert.Equal(new[] { "正しいフォルダを指定して下さい。", "解析結果リストの読込ファイルを指定してください。", "終了しますか？" }, Program.Run(app.Dir, "load-quit").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
 
                 app.Start();
@@ -200,6 +200,7 @@ namespace CymeRo.Tests
                 Assert.Equal(new[] { 0, 3, 0 }, table.Rows.Cast<DataRow>().Select(r => (int)r["再生回数"]));
                 Assert.Equal(new object[] { "b.avi", 31.0, 150.0, 61.0, "00:00:02", "00:00:04" }, new[] { "ファイル名", "開始フレーム番号", "終了フレーム番号", "検知フレーム番号", "検知フレーム時刻", "記録時間" }.Select(c => table.Rows[2][c]));
                 Assert.Equal("3", app.Get<TextBox>("txtDataCount").Text);
+                Assert.Equal("夜間", app.Settings.tabPage2.dcPattern[1].strPatternName);
             }
         }
     }
