@@ -18,16 +18,19 @@ namespace CymeRo.Tests
     /// </summary>
     sealed class App : IDisposable
     {
-        public readonly string Dir = Path.Combine(Path.GetTempPath(), "cymero-" + Guid.NewGuid().ToString("N"));
+        public readonly string Dir;
         public MainForm Form;
         public readonly Dialogs Dialogs = new Dialogs();
         public List<string> StartTexts;
         private readonly string strOldDir = Environment.CurrentDirectory;
 
-        public App(bool blnSettings = true)
+        /// <summary>
+        /// A new temporary folder, with or without the settings file; or strDir as it is.
+        /// </summary>
+        public App(bool blnSettings = true, string strDir = null)
         {
-            Directory.CreateDirectory(Dir);
-            if (blnSettings)
+            Dir = strDir ?? Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "cymero-" + Guid.NewGuid().ToString("N"))).FullName;
+            if (blnSettings && strDir == null)
             {
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "shipped", "CymeRo.xml"), Path.Combine(Dir, "CymeRo.xml"));
             }
@@ -170,20 +173,17 @@ namespace CymeRo.Tests
         [STAThread]
         static void Main(string[] args)
         {
-            Environment.CurrentDirectory = args[0];
-            Dialogs dialogs = new Dialogs { OnDialog = (f, s) => { Console.WriteLine(s); return Dialogs.AcceptFile(f, s); } };
-            MainForm form = new MainForm();
-            form.Show();
+            App app = new App(false, args[0]);
+            app.Dialogs.OnDialog = (f, s) => { Console.WriteLine(s); return Dialogs.AcceptFile(f, s); };
+            app.Start();
             if (args.Length > 1 && args[1] == "load-quit")
             {
-                typeof(MainForm).GetMethod("btnResultLoad_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
-                // The user quits once the thumbnails are in.
-                System.ComponentModel.BackgroundWorker bw = (System.ComponentModel.BackgroundWorker)typeof(MainForm).GetField("bw", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                App.WaitFor(() => !bw.IsBusy);
-                // and renames pattern 2 on page ②.
-                ((NumericUpDown)typeof(MainForm).GetField("numDetect", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Value = 2;
-                ((TextBox)typeof(MainForm).GetField("txtDetectName", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Text = "夜間";
-                typeof(MainForm).GetMethod("btnQuit_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+                app.Call("btnResultLoad_Click");
+                // The user quits once the thumbnails are in, after renaming pattern 2 on page ②.
+                App.WaitFor(() => !app.Get<System.ComponentModel.BackgroundWorker>("bw").IsBusy);
+                app.Get<NumericUpDown>("numDetect").Value = 2;
+                app.Get<TextBox>("txtDetectName").Text = "夜間";
+                app.Call("btnQuit_Click");
             }
         }
 
