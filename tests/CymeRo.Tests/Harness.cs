@@ -51,7 +51,12 @@ namespace CymeRo.Tests
             return Form;
         }
 
-        public T Get<T>(string strName) => (T)typeof(MainForm).GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+        public T Get<T>(string strName) => Field<T>(Form, strName);
+
+        /// <summary>
+        /// A field of a form, private or not.
+        /// </summary>
+        public static T Field<T>(object target, string strName) => (T)target.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
 
         public ParameterClass Settings => Get<ParameterClass>("iniParameter");
 

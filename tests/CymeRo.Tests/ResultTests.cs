@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -33,8 +32,6 @@ namespace CymeRo.Tests
             return app.Get<DataGridView>("grdResult");
         }
 
-        private static T Private<T>(object target, string strName) => (T)target.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
-
         [Fact]
         public void PlayShowsClipToItsEndAndCountsIt()
         {
@@ -47,10 +44,10 @@ namespace CymeRo.Tests
                     if (!(f is MoviePlayer)) return true;
                     Assert.Equal("b.avi", f.Text);
                     // b.avi's clip, frames 31-150, shows the block in frames 70-89 at x 100.
-                    Bitmap shown = (Bitmap)Private<PictureBox>(f, "picMovie").Image;
+                    Bitmap shown = (Bitmap)App.Field<PictureBox>(f, "picMovie").Image;
                     blnBlockShown |= shown != null && shown.GetPixel(100, 90).R > 200;
                     // The user closes the player once it has stopped.
-                    return !Private<Timer>(f, "timerPlay").Enabled;
+                    return !App.Field<Timer>(f, "timerPlay").Enabled;
                 };
                 grid.CurrentCell = grid.Rows[2].Cells[1];
                 app.Call("conMenuPlayCountFilter_Click");
@@ -129,7 +126,7 @@ namespace CymeRo.Tests
         {
             using (App app = new App())
             {
-                DataGridView grid = Analyse(app);
+                Analyse(app);
                 app.Call("btnMovieSave_Click");
                 Assert.Equal("出力する行を選択して下さい。", app.Dialogs.Texts.Single());
 
@@ -151,7 +148,7 @@ namespace CymeRo.Tests
                 app.Dialogs.Texts.Clear();
                 app.Call("btnMovieSave_Click");
                 ProgressBar progress = Application.OpenForms.OfType<ProgressBar>().Last();
-                Private<Button>(progress, "btnCancel").PerformClick();
+                App.Field<Button>(progress, "btnCancel").PerformClick();
                 App.WaitFor(() => app.Dialogs.Texts.Contains("保存が完了しました。"));
 
                 Assert.Equal(new[] { "中断しますか？", "保存が完了しました。" }, app.Dialogs.Texts.Skip(1));
@@ -164,7 +161,7 @@ namespace CymeRo.Tests
         {
             using (App app = new App())
             {
-                DataGridView grid = Analyse(app);
+                Analyse(app);
                 app.Table("AnalyzeResult").Rows[2]["再生回数"] = 4;
                 app.Dialogs.OnDialog = Dialogs.AcceptFile;
                 app.Call("btnResultSave_Click");
@@ -186,7 +183,7 @@ namespace CymeRo.Tests
         {
             using (App app = new App())
             {
-                DataGridView grid = Analyse(app);
+                Analyse(app);
                 app.Table("AnalyzeResult").Rows[1]["再生回数"] = 3;
                 app.Dialogs.OnDialog = Dialogs.AcceptFile;
                 app.Call("btnResultSave_Click");
