@@ -316,14 +316,17 @@ namespace CymeRo
                                 // The bar is a percentage of all frames, e.g. 1050 frames at bar 50
                                 // gives 525.
                                 capture.PosFrames = capFrameMax * frmMain.barPlay.Value / 100;
+                                // The image at the new position becomes the reference in the
+                                // refresh below, so the difference does not span the jump.
+                                capture.Read(imaFrame);
+                                imaFrame.Clone(new Rect(capLeft, capTop, capRight - capLeft, capBottom - capTop)).CopyTo(imaDetMasked, imaMask);
+                                imaDetImage = imaDetMasked.CvtColor(ColorConversionCodes.BGR2GRAY).Threshold(capMedian, 255, ThresholdTypes.Binary);
                             }
                             capFramePOS = capture.PosFrames;
                             frmMain.txtFremePos.Text = capFramePOS.ToString();
 
                             nextAnalyzeFrame = capFramePOS + analyzeFPS;
-                            // After a seek, the frame right after the new position refreshes the
-                            // reference, so the difference does not span the jump.
-                            nextRefreshFrame = capFramePOS + 1;
+                            nextRefreshFrame = capFramePOS;
 
                             intBarPlay = 0;
                         }

@@ -1178,8 +1178,8 @@ namespace CymeRo
                 List<AnalyzeResultClass> arWKResult;
 
                 // Files are analysed one after another in this handler; i indexes mfcFiles, the
-                // checked files.
-                for (int i = 0; i < iniParameter.tabPage1.intFileCount; i++)
+                // checked files. 解析中止 disables btnStop, and no further file is analysed.
+                for (int i = 0; i < iniParameter.tabPage1.intFileCount && btnStop.Enabled; i++)
                 {
                     arWKResult = amfClass.AnalyzeMovieFile(i);
 
@@ -1264,10 +1264,10 @@ namespace CymeRo
 
                 if (result == DialogResult.OK)
                 {
-                    // Only after a confirmed OK; Start is enabled again at once.
+                    // Only after a confirmed OK; Start is enabled again when btnStart_Click ends
+                    // the run.
                     amfClass.AnalyzeStop();
 
-                    btnStart.Enabled = true;
                     btnStop.Enabled = false;
                 }
 

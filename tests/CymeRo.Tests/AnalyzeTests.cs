@@ -65,9 +65,18 @@ namespace CymeRo.Tests
             using (App app = new App())
             {
                 app.Start();
-                // Motion only in frames 75-85 of 90.
-                Video.Make(app.Dir, "cam.avi", 90, Video.Block(75, 85));
-                app.SelectFiles(app.Dir, "cam.avi");
+                // A block appears at frame 25 and stays; motion in frames 50-55 and 75-85 of 90.
+                Video.Make(app.Dir, "a_cam.avi", 90, (i, frame) =>
+                {
+                    Video.Block(50, 55)(i, frame);
+                    Video.Block(75, 85)(i, frame);
+                    if (i >= 25)
+                    {
+                        frame.Rectangle(new Rect(200, 60, 60, 60), Scalar.White, -1);
+                    }
+                });
+                Video.Make(app.Dir, "b_motion.avi", 90, Video.Block(5, 15));
+                app.SelectFiles(app.Dir, "a_cam.avi", "b_motion.avi");
                 List<string> positions = new List<string>();
                 bool blnDragged = false;
                 app.Form.txtFremePos.TextChanged += (s, e) =>
@@ -92,12 +101,16 @@ namespace CymeRo.Tests
 
                 app.Call("btnStart_Click");
 
-                // 50 % of 90 frames is frame 45; the stop ends the video before the motion.
-                Assert.Equal("45", positions[positions.IndexOf("20") + 1]);
+                // 50 % of 90 frames is frame 45, read as the new reference: the block that came
+                // during the jump is no hit, the motion after it is (first at 51). The stop ends
+                // the video before frame 75, and the run before the second file.
                 Assert.Equal(new[] { "解析を中断しますか？", "解析が終了しました。" }, app.Dialogs.Texts);
+                Assert.Equal("a_cam.avi", app.Form.txtMovieFileName.Text);
+                DataRow clip = app.Table("AnalyzeResult").Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { "a_cam.avi", 51.0 }, new[] { "ファイル名", "検知フレーム番号" }.Select(c => clip[c]));
+                Assert.Equal("46", positions[positions.IndexOf("20") + 1]);
                 Assert.Equal("90", positions.Last());
                 Assert.DoesNotContain("75", positions);
-                Assert.Empty(app.Table("AnalyzeResult").Rows);
                 Assert.True(app.Get<Button>("btnStart").Enabled);
             }
         }
