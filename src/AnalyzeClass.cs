@@ -254,7 +254,7 @@ namespace CymeRo
                     //グラフ値格納
                     frmMain.picFrameState.Image = null;
                     frmMain.picFrameState.Image = new Bitmap(frmMain.picFrameState.Size.Width, frmMain.picFrameState.Size.Height);
-                    Graphics Gp = Graphics.FromImage(frmMain.picFrameState.Image);
+                    using Graphics Gp = Graphics.FromImage(frmMain.picFrameState.Image);
 
                     //トラックバー操作の監視
                     frmMain.barPlay.Scroll += new System.EventHandler(barPlay_Scroll);
@@ -404,7 +404,10 @@ namespace CymeRo
                         //解析中の動画表示
                         if (frmMain.chkPreview.Checked == true)
                         {
+                            // The bitmaps of the frame before are released as the new ones replace them.
+                            frmMain.picSrcView.Image?.Dispose();
                             frmMain.picSrcView.Image = imaFrame.ToBitmap();
+                            frmMain.picDescView.Image?.Dispose();
                             frmMain.picDescView.Image = imaDescMBlur.ToBitmap();
                         }
 

@@ -39,6 +39,8 @@ namespace CymeRo.Tests
                 Video.Make(app.Dir, "b_motion.avi", 150, Video.Block(60, 89));
                 app.SelectFiles(app.Dir, "a_still.avi", "b_motion.avi");
                 app.Get<CheckBox>("chkPreview").Checked = true;
+                HashSet<Image> previews = new HashSet<Image>();
+                app.Form.txtFremePos.TextChanged += (s, e) => previews.Add(app.Form.picSrcView.Image);
 
                 app.Call("btnStart_Click");
 
@@ -54,6 +56,9 @@ namespace CymeRo.Tests
                 Assert.Equal("30.00", app.Form.txtFrameRate.Text);
                 Assert.Equal("150", app.Form.txtFremePos.Text);
                 Assert.NotNull(app.Form.picSrcView.Image);
+                // Each frame's preview is released once the next one replaces it.
+                Assert.True(previews.Count > 100);
+                Assert.All(previews.Where(i => i != null && i != app.Form.picSrcView.Image), i => Assert.Throws<ArgumentException>(() => i.Width));
                 Bitmap timeline = (Bitmap)app.Form.picFrameState.Image;
                 Assert.Contains(Enumerable.Range(0, timeline.Width), x => timeline.GetPixel(x, 0).ToArgb() == Color.Red.ToArgb());
             }
