@@ -1223,7 +1223,8 @@ namespace CymeRo
                 //バックグラウンド起動
                 if (!this.bw.IsBusy)
                 {
-                    // Started only when idle. Column 2 tells it which rows still need a thumbnail.
+                    // Started only when idle; a running worker reads the new rows itself. Column 2
+                    // tells it which rows still need a thumbnail.
                     this.bw.RunWorkerAsync();
                 }
 
@@ -1351,11 +1352,13 @@ namespace CymeRo
             bw = new System.ComponentModel.BackgroundWorker();
 
             // The worker is kept in the field and reused by btnStart_Click; btnResultLoad_Click
-            // replaces it.
+            // replaces it when idle.
             bw.WorkerSupportsCancellation = true;
-            bw.WorkerReportsProgress = false;
+            bw.WorkerReportsProgress = true;
 
             bw.DoWork += new System.ComponentModel.DoWorkEventHandler(ReadDetectDoWork);
+            bw.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(ReadDetectProgressChanged);
+            bw.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(ReadDetectCompleted);
 
             // Fills the thumbnails of the restored rows without holding up the window.
             bw.RunWorkerAsync();
@@ -1379,9 +1382,12 @@ namespace CymeRo
 
 
             // Runs on a worker thread. Columns are read by position, so CreateDataSet's order must
-            // hold.
-            foreach (DataRow dr in dt.Rows)
+            // hold. By index, so rows added meanwhile on the UI thread are read too and don't stop
+            // the loop.
+            for (int i = 0; i < dt.Rows.Count; i++)
             {
+                DataRow dr = dt.Rows[i];
+
                 // Checked once per row, so a stop lands between thumbnails.
                 if (worker.CancellationPending)
                 {
@@ -1400,19 +1406,50 @@ namespace CymeRo
 
                     dblFrameNo = (Double)dr[9];
 
-                    Bitmap bmpWK = ReadDetectImage(sbFileName.ToString(), dblFrameNo);
+                    Bitmap bmpWK;
+                    try
+                    {
+                        bmpWK = ReadDetectImage(sbFileName.ToString(), dblFrameNo);
+                    }
+                    catch (Exception)
+                    {
+                        // A movie that can't be read keeps the waiting image and stays unflagged,
+                        // and the rows after it are still read.
+                        continue;
+                    }
 
-                    dr[3] = bmpWK;
-                    // The flag is set after the image, so a row whose read throws stays unflagged.
-                    dr[2] = true;
+                    // The bound row is written on the UI thread, in ReadDetectProgressChanged.
+                    worker.ReportProgress(0, new object[] { dr, bmpWK });
 
                     sbFileName.Clear();
                 }
 
             }
 
-            this.grdResult.DataSource = dt;
+        }
 
+        /// <summary>
+        /// 検知画像を行に設定する（UIスレッド）
+        /// </summary>
+        private void ReadDetectProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
+        {
+            object[] objRow = (object[])e.UserState;
+            DataRow dr = (DataRow)objRow[0];
+
+            // A row erased meanwhile is left as it is.
+            if (dr.RowState != DataRowState.Detached)
+            {
+                dr[3] = objRow[1];
+                dr[2] = true;
+            }
+        }
+
+        /// <summary>
+        /// バックグラウンド処理の終了時（UIスレッド）
+        /// </summary>
+        private void ReadDetectCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            this.grdResult.DataSource = this.dsAnalyze.Tables["AnalyzeResult"];
         }
 
         /// <summary>
@@ -2000,16 +2037,22 @@ namespace CymeRo
                     this.grdResult.ContextMenuStrip = contextMenuStripResult;
 
                     //バックグラウンド起動
-                    bw = new System.ComponentModel.BackgroundWorker();
+                    // A worker still running reads the loaded rows itself, as it goes by index.
+                    if (!this.bw.IsBusy)
+                    {
+                        bw = new System.ComponentModel.BackgroundWorker();
 
-                    // A fresh worker on each load. ReadDetectDoWork skips flagged rows, so only
-                    // the loaded rows get thumbnails read.
-                    bw.WorkerSupportsCancellation = true;
-                    bw.WorkerReportsProgress = false;
+                        // A fresh worker on each load. ReadDetectDoWork skips flagged rows, so only
+                        // the loaded rows get thumbnails read.
+                        bw.WorkerSupportsCancellation = true;
+                        bw.WorkerReportsProgress = true;
 
-                    bw.DoWork += new System.ComponentModel.DoWorkEventHandler(ReadDetectDoWork);
+                        bw.DoWork += new System.ComponentModel.DoWorkEventHandler(ReadDetectDoWork);
+                        bw.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(ReadDetectProgressChanged);
+                        bw.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(ReadDetectCompleted);
 
-                    bw.RunWorkerAsync();
+                        bw.RunWorkerAsync();
+                    }
                 }
             }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -15,9 +16,10 @@ namespace CymeRo.Tests
     {
         /// <summary>
         /// Analyses two videos as btnStart_Click does: a.avi with motion in frames 30-44 and
-        /// 120-134 (two clips), b.avi with motion in frames 60-89 (one clip).
+        /// 120-134 (two clips), b.avi with motion in frames 60-89 (one clip). watch sees the
+        /// result table before the analysis.
         /// </summary>
-        private static DataGridView Analyse(App app)
+        private static DataGridView Analyse(App app, Action<DataTable> watch = null)
         {
             app.Start();
             Action<int, OpenCvSharp.Mat> first = Video.Block(30, 44), second = Video.Block(120, 134);
@@ -25,6 +27,7 @@ namespace CymeRo.Tests
             Video.Make(app.Dir, "b.avi", 150, Video.Block(60, 89));
             app.SelectFiles(app.Dir, "a.avi", "b.avi");
             app.Settings.tabPage2.dcPattern[0].intCutLength = 1;
+            watch?.Invoke(app.Table("AnalyzeResult"));
             app.Call("btnStart_Click");
             app.Dialogs.Texts.Clear();
             // The thumbnails are read first; the reader binds the grid to the whole list when done.
@@ -70,10 +73,17 @@ namespace CymeRo.Tests
         {
             using (App app = new App())
             {
-                Analyse(app);
+                // The thread that flags each of the three rows as read.
+                List<int> threads = new List<int>();
+                Analyse(app, table => table.ColumnChanged += (s, e) =>
+                {
+                    if (e.Column.ColumnName == "イメージ読込" && (bool)e.ProposedValue) threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+                });
 
                 DataRow first = app.Table("AnalyzeResult").Rows[0];
                 Assert.True((bool)first["イメージ読込"]);
+                // The rows bound to the grid are written on the UI thread, this test's.
+                Assert.Equal(Enumerable.Repeat(System.Threading.Thread.CurrentThread.ManagedThreadId, 3), threads);
                 Bitmap thumbnail = (Bitmap)first["イメージ"];
                 // Frame 31 of a.avi, 100×100: the block (x 13-73, y 60-120 of 320×180) is white.
                 Assert.Equal(new Size(100, 100), thumbnail.Size);
