@@ -363,7 +363,11 @@ namespace CymeRo
             {
                 using (FileStream fs = new FileStream(strMaskFileName, FileMode.Open, FileAccess.Read))
                 {
-                    img = Image.FromStream(fs);
+                    // A copy, so the mask no longer needs the stream that is closed here.
+                    using (Image imgFile = Image.FromStream(fs))
+                    {
+                        img = new Bitmap(imgFile);
+                    }
                     fs.Close();
 
                 }
