@@ -1755,6 +1755,8 @@ namespace CymeRo
                 return;
             }
 
+            ProgressBar frmProgress = new ProgressBar();
+
             try
             {
 
@@ -1764,7 +1766,6 @@ namespace CymeRo
                 // under the loop.
                 this.Enabled = false;
 
-                ProgressBar frmProgress = new ProgressBar();
                 frmProgress.Show(this);
 
                 foreach (DataGridViewRow rowData in filter)
@@ -1815,6 +1816,7 @@ namespace CymeRo
             {
                 // Exceptions from a clip arrive here through await. Clips already written stay on
                 // disk.
+                frmProgress.Dispose();
                 this.Enabled = true;
 
                 StringBuilder strMessage = new StringBuilder();
@@ -1894,7 +1896,7 @@ namespace CymeRo
 
         private void tabControl_KeyPress(object sender, KeyPressEventArgs e)
         {
-            switch (this.tabControl.TabIndex)
+            switch (this.tabControl.SelectedIndex)
             {
                 //検知設定
                 case 1:
@@ -2010,8 +2012,23 @@ namespace CymeRo
                 System.IO.FileStream fs = new System.IO.FileStream(dlg.FileName, System.IO.FileMode.Open);
                 System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(System.Collections.ArrayList), new Type[] { typeof(AnalyzeResultClass) });
 
-                alAR = (System.Collections.ArrayList)xs.Deserialize(fs);
-                fs.Close();
+                try
+                {
+                    alAR = (System.Collections.ArrayList)xs.Deserialize(fs);
+                }
+                catch (InvalidOperationException)
+                {
+                    // Not a result list: nothing is added.
+                    _ = MessageBox.Show("ファイルの形式が不正です。"
+                                    , "エラー"
+                                    , MessageBoxButtons.OK
+                                    , MessageBoxIcon.Error);
+                    return;
+                }
+                finally
+                {
+                    fs.Close();
+                }
 
                 // Loaded rows are added to the current list, not swapped in, and numbering
                 // continues from the rows already there.
