@@ -243,13 +243,13 @@ namespace CymeRo
                         imaMask = imaArea.Split()[2];
                     }
 
-                    int blnRetVal;                                      //測定用
+                    int intDiffCount;                                   //測定用
 
-                    int blnDetVal;                                      //検出整数値
+                    int intDetectCount;                                 //検出整数値
 
                     // Number of changed pixels that counts as a hit. A higher slider value means a
                     // lower count, e.g. intBarDetect 8 gives (11 - 8) * 1000 = 3000 pixels.
-                    blnDetVal = (11 - iniParameter.tabPage2.dcPattern[intPatternNo].intBarDetect) * 1000;
+                    intDetectCount = (11 - iniParameter.tabPage2.dcPattern[intPatternNo].intBarDetect) * 1000;
 
                     //グラフ値格納
                     frmMain.picFrameState.Image = null;
@@ -369,25 +369,25 @@ namespace CymeRo
                             }
 
                             //ピクセルをカウント（測定用）
-                            blnRetVal = imaDescMBlur.CountNonZero();
+                            intDiffCount = imaDescMBlur.CountNonZero();
 
                             //プログレスバー（測定用）
-                            double intYMaxNum = 0;      //最大値（半端な値を丸め込む）
+                            int intYMaxNum = 0;         //最大値（半端な値を丸め込む）
 
-                            int intYPox;                //描画位置
+                            int intXPos;                //描画位置
 
                             // The bar shows 0 to 10 squares by integer division, e.g. 1500 changed
                             // pixels against 3000 gives 15000 / 3000 = 5. A hit shows 100 squares.
-                            intYMaxNum = blnRetVal >= blnDetVal ? 100 : Convert.ToInt32((blnRetVal * 10) / blnDetVal);
+                            intYMaxNum = intDiffCount >= intDetectCount ? 100 : (intDiffCount * 10) / intDetectCount;
 
-                            frmMain.txtProgress.Text = new string('■', Convert.ToInt32(intYMaxNum));
-                            if (blnRetVal >= blnDetVal)
+                            frmMain.txtProgress.Text = new string('■', intYMaxNum);
+                            if (intDiffCount >= intDetectCount)
                             {
                                 // Maps the frame position to an x pixel on the timeline strip.
-                                intYPox = Convert.ToInt32(capFramePOS * frmMain.picFrameState.Size.Width / capFrameMax);
+                                intXPos = Convert.ToInt32(capFramePOS * frmMain.picFrameState.Size.Width / capFrameMax);
 
                                 //BORDER部分で描画
-                                Gp.DrawLine(Pens.Red, intYPox, 0, intYPox, frmMain.picFrameState.Size.Height);
+                                Gp.DrawLine(Pens.Red, intXPos, 0, intXPos, frmMain.picFrameState.Size.Height);
                                 frmMain.picFrameState.Refresh();
 
                                 //検出格納エリアに取得
@@ -486,9 +486,9 @@ namespace CymeRo
             }
 
             //カット目安も算定しておく
-            double blnAutoCut;                  //検出判定数字
+            double dblAutoCut;                  //検出判定数字
             // Frames kept on each side of a hit, e.g. intCutLength 2 at 30 fps gives 60.
-            blnAutoCut = Math.Floor(iniParameter.tabPage2.dcPattern[intPatternNo].intCutLength * capFPS);
+            dblAutoCut = Math.Floor(iniParameter.tabPage2.dcPattern[intPatternNo].intCutLength * capFPS);
 
             //検出対象フレーム数
             dblDetect = lstResult[0].dblDetectFrameNo;
@@ -500,8 +500,8 @@ namespace CymeRo
             for (int rslt = 0; rslt < lstResult.Count; rslt++)
             {
                 //0>全体フレームで調整
-                dblStartResult = lstResult[rslt].dblDetectFrameNo - blnAutoCut < 1 ? 1 : lstResult[rslt].dblDetectFrameNo - blnAutoCut;
-                dblEndResult = lstResult[rslt].dblDetectFrameNo + blnAutoCut > capFrameMax ? capFrameMax : lstResult[rslt].dblDetectFrameNo + blnAutoCut;
+                dblStartResult = lstResult[rslt].dblDetectFrameNo - dblAutoCut < 1 ? 1 : lstResult[rslt].dblDetectFrameNo - dblAutoCut;
+                dblEndResult = lstResult[rslt].dblDetectFrameNo + dblAutoCut > capFrameMax ? capFrameMax : lstResult[rslt].dblDetectFrameNo + dblAutoCut;
 
                 //重なり処理
                 if (dblEnd < dblStartResult)
