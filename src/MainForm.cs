@@ -31,7 +31,7 @@ namespace CymeRo
 
         /// <summary>
         /// Positions of the grdMovieFile columns, in designer order. grdMovieFile_Leave reads cells
-        /// 0 to 3 by number.
+        /// 0 to 3 by these positions.
         /// </summary>
         private const int con_grdMovieFile_chkSelect = 0;
         private const int con_grdMovieFile_txtFileName = 1;
@@ -40,9 +40,9 @@ namespace CymeRo
 
         /// <summary>
         /// Positions of the grdResult columns. Up to 11 they also match the AnalyzeResult table
-        /// built in CreateDataSet, which ReadDetectDoWork and the cell reads below index by number.
-        /// The grid adds the Play button at 12, so the play count is cell 13 in the grid but column
-        /// 12 in the table.
+        /// built in CreateDataSet, which ReadDetectDoWork and the cell reads below index by these
+        /// positions. The grid adds the Play button at 12, so the play count is cell 13 in the grid
+        /// but column 12 in the table.
         /// </summary>
         private const int con_grdResult_ChkSelect = 0;
         private const int con_grdResult_No = 1;
@@ -51,7 +51,7 @@ namespace CymeRo
         private const int con_grdResult_FilePath = 4;
         private const int con_grdResult_FileName = 5;
         private const int con_grdResult_FrameRate = 6;
-        private const int con_grdResult_FrameNo = 7;
+        private const int con_grdResult_StartFrameNo = 7;
         private const int con_grdResult_EndFrameNo = 8;
         private const int con_grdResult_DetectFrameNo = 9;
         private const int con_grdResult_DetectTime = 10;
@@ -505,10 +505,10 @@ namespace CymeRo
                 // when the table is bound.
                 grdMovieFile.AutoGenerateColumns = false;
 
-                this.grdMovieFile.Columns[0].DataPropertyName = "選択";
-                this.grdMovieFile.Columns[1].DataPropertyName = "ファイル名";
-                this.grdMovieFile.Columns[2].DataPropertyName = "サイズ";
-                this.grdMovieFile.Columns[3].DataPropertyName = "最終更新日時";
+                this.grdMovieFile.Columns[con_grdMovieFile_chkSelect].DataPropertyName = "選択";
+                this.grdMovieFile.Columns[con_grdMovieFile_txtFileName].DataPropertyName = "ファイル名";
+                this.grdMovieFile.Columns[con_grdMovieFile_lngFileSize].DataPropertyName = "サイズ";
+                this.grdMovieFile.Columns[con_grdMovieFile_dateLastModify].DataPropertyName = "最終更新日時";
                 this.grdMovieFile.DataSource = dtMF;
 
                 // "#,0" groups thousands, e.g. 1234 shows as 1,234.
@@ -539,7 +539,7 @@ namespace CymeRo
                 // Two passes so the array is sized exactly: this one counts checked rows, and the
                 // next fills them in grid order. Only rows in the current view are read, so
                 // checked rows hidden by the extension filter are left out.
-                if (Convert.ToBoolean(grdMovieFile.Rows[i].Cells[0].Value))
+                if (Convert.ToBoolean(grdMovieFile.Rows[i].Cells[con_grdMovieFile_chkSelect].Value))
                 {
                     intWKCount += 1;
                 }
@@ -551,16 +551,16 @@ namespace CymeRo
 
             for (int i = 0; i < grdMovieFile.Rows.Count; i++)
             {
-                if (Convert.ToBoolean(grdMovieFile.Rows[i].Cells[0].Value))
+                if (Convert.ToBoolean(grdMovieFile.Rows[i].Cells[con_grdMovieFile_chkSelect].Value))
                 {
                     mfcWK = new MovieFileClass();
 
                     // Every entry takes the folder stored in the settings; all rows come from that
                     // one folder.
                     mfcWK.strFilePath = iniParameter.tabPage1.strMovieFolder;
-                    mfcWK.strFileName = Convert.ToString(grdMovieFile.Rows[i].Cells[1].Value);
-                    mfcWK.lngFileSize = Convert.ToInt64(grdMovieFile.Rows[i].Cells[2].Value);
-                    mfcWK.dateLastModify = Convert.ToDateTime(grdMovieFile.Rows[i].Cells[3].Value);
+                    mfcWK.strFileName = Convert.ToString(grdMovieFile.Rows[i].Cells[con_grdMovieFile_txtFileName].Value);
+                    mfcWK.lngFileSize = Convert.ToInt64(grdMovieFile.Rows[i].Cells[con_grdMovieFile_lngFileSize].Value);
+                    mfcWK.dateLastModify = Convert.ToDateTime(grdMovieFile.Rows[i].Cells[con_grdMovieFile_dateLastModify].Value);
 
                     iniParameter.tabPage1.mfcFiles[intWKIndex] = mfcWK;
                     intWKIndex += 1;
@@ -596,7 +596,7 @@ namespace CymeRo
         {
             foreach (DataGridViewRow dr in grdMovieFile.Rows)
             {
-                dr.Cells[0].Value = true;
+                dr.Cells[con_grdMovieFile_chkSelect].Value = true;
             }
 
             // The selection reaches mfcFiles only in grdMovieFile_Leave, not here.
@@ -612,7 +612,7 @@ namespace CymeRo
         {
             foreach (DataGridViewRow dr in grdMovieFile.Rows)
             {
-                dr.Cells[0].Value = false;
+                dr.Cells[con_grdMovieFile_chkSelect].Value = false;
             }
 
             grdMovieFile.EndEdit();
@@ -637,7 +637,7 @@ namespace CymeRo
             // The extension of the current row picks the filter, e.g. clip.mp4 keeps every name
             // ending in .mp4. EndsWith is case-sensitive, so .MP4 rows drop out. A name with no
             // extension gives an empty suffix, which every name ends with, so all rows stay.
-            strFileName = grdMovieFile.Rows[grdMovieFile.CurrentRow.Index].Cells[1].Value.ToString();
+            strFileName = grdMovieFile.Rows[grdMovieFile.CurrentRow.Index].Cells[con_grdMovieFile_txtFileName].Value.ToString();
 
             // The view covers the matching rows only; the table keeps all of them, which the count
             // shows as "(shown / total)". Mono has no AsDataView for a query, so the view's filter
@@ -1234,8 +1234,7 @@ namespace CymeRo
 
                 this.btnStart.Enabled = true;
                 this.btnStop.Enabled = false;
-                // 3 is the results page.
-                this.tabControl.SelectedIndex = 3;
+                this.tabControl.SelectedIndex = con_tabIndex_TabPage4;
 
                 blnAnalyzing = false;
 
@@ -1323,16 +1322,16 @@ namespace CymeRo
             // grid.
             grdResult.AutoGenerateColumns = false;
 
-            this.grdResult.Columns[1].DataPropertyName = "№";
-            this.grdResult.Columns[0].DataPropertyName = "選択";
-            this.grdResult.Columns[2].DataPropertyName = "イメージ読込";
-            this.grdResult.Columns[3].DataPropertyName = "イメージ";
-            this.grdResult.Columns[4].DataPropertyName = "パス名";
-            this.grdResult.Columns[5].DataPropertyName = "ファイル名";
-            this.grdResult.Columns[6].DataPropertyName = "フレームレート";
-            this.grdResult.Columns[7].DataPropertyName = "開始フレーム番号";
-            this.grdResult.Columns[8].DataPropertyName = "終了フレーム番号";
-            this.grdResult.Columns[9].DataPropertyName = "検知フレーム番号";
+            this.grdResult.Columns[con_grdResult_No].DataPropertyName = "№";
+            this.grdResult.Columns[con_grdResult_ChkSelect].DataPropertyName = "選択";
+            this.grdResult.Columns[con_grdResult_ImageFlg].DataPropertyName = "イメージ読込";
+            this.grdResult.Columns[con_grdResult_Image].DataPropertyName = "イメージ";
+            this.grdResult.Columns[con_grdResult_FilePath].DataPropertyName = "パス名";
+            this.grdResult.Columns[con_grdResult_FileName].DataPropertyName = "ファイル名";
+            this.grdResult.Columns[con_grdResult_FrameRate].DataPropertyName = "フレームレート";
+            this.grdResult.Columns[con_grdResult_StartFrameNo].DataPropertyName = "開始フレーム番号";
+            this.grdResult.Columns[con_grdResult_EndFrameNo].DataPropertyName = "終了フレーム番号";
+            this.grdResult.Columns[con_grdResult_DetectFrameNo].DataPropertyName = "検知フレーム番号";
             this.grdResult.Columns["grd2DetectTime"].DataPropertyName = "検知フレーム時刻";
             this.grdResult.Columns["grd2Second"].DataPropertyName = "記録時間";
             this.grdResult.Columns["grd2PlayCount"].DataPropertyName = "再生回数";
@@ -1400,15 +1399,15 @@ namespace CymeRo
                 }
 
                 // Rows already flagged are skipped, so a later run only reads rows added since.
-                if (!(Boolean)dr[2])
+                if (!(Boolean)dr[con_grdResult_ImageFlg])
                 {
                     sbFileName = new StringBuilder();
 
-                    sbFileName.Append((string)dr[4]);
+                    sbFileName.Append((string)dr[con_grdResult_FilePath]);
                     sbFileName.Append(Path.DirectorySeparatorChar);
-                    sbFileName.Append((string)dr[5]);
+                    sbFileName.Append((string)dr[con_grdResult_FileName]);
 
-                    dblFrameNo = (Double)dr[9];
+                    dblFrameNo = (Double)dr[con_grdResult_DetectFrameNo];
 
                     Bitmap bmpWK;
                     try
@@ -1443,8 +1442,8 @@ namespace CymeRo
             // A row erased meanwhile is left as it is.
             if (dr.RowState != DataRowState.Detached)
             {
-                dr[3] = objRow[1];
-                dr[2] = true;
+                dr[con_grdResult_Image] = objRow[1];
+                dr[con_grdResult_ImageFlg] = true;
             }
         }
 
@@ -1504,11 +1503,11 @@ namespace CymeRo
                         AnalyzeResultClass arWK = new AnalyzeResultClass();
 
                         // Cells 4 to 8 are hidden columns read by position.
-                        arWK.strFilePath = Convert.ToString(grdWK.Rows[e.RowIndex].Cells[4].Value);
-                        arWK.strFileName = Convert.ToString(grdWK.Rows[e.RowIndex].Cells[5].Value);
-                        arWK.dblFrameRate = Convert.ToDouble(grdWK.Rows[e.RowIndex].Cells[6].Value);
-                        arWK.dblStartFrameNo = Convert.ToDouble(grdWK.Rows[e.RowIndex].Cells[7].Value);
-                        arWK.dblEndFrameNo = Convert.ToDouble(grdWK.Rows[e.RowIndex].Cells[8].Value);
+                        arWK.strFilePath = Convert.ToString(grdWK.Rows[e.RowIndex].Cells[con_grdResult_FilePath].Value);
+                        arWK.strFileName = Convert.ToString(grdWK.Rows[e.RowIndex].Cells[con_grdResult_FileName].Value);
+                        arWK.dblFrameRate = Convert.ToDouble(grdWK.Rows[e.RowIndex].Cells[con_grdResult_FrameRate].Value);
+                        arWK.dblStartFrameNo = Convert.ToDouble(grdWK.Rows[e.RowIndex].Cells[con_grdResult_StartFrameNo].Value);
+                        arWK.dblEndFrameNo = Convert.ToDouble(grdWK.Rows[e.RowIndex].Cells[con_grdResult_EndFrameNo].Value);
                         arWK.intPlayCount = Convert.ToInt32(grdWK.Rows[e.RowIndex].Cells["grd2PlayCount"].Value);
 
                         MoviePlayer frmMoviePlayer = new MoviePlayer(arWK);
@@ -1565,7 +1564,7 @@ namespace CymeRo
                     // Goes backwards so a removal does not shift rows not yet visited. Going
                     // forwards with rows 1 and 2 checked, removing 1 moves 2 into its place and it
                     // is skipped.
-                    if (Convert.ToBoolean(grdResult.Rows[i].Cells[0].Value))
+                    if (Convert.ToBoolean(grdResult.Rows[i].Cells[con_grdResult_ChkSelect].Value))
                     {
                         // Deleting the row's DataRowView deletes its DataRow from the table, and the
                         // grid drops the row (Mono's Rows.RemoveAt leaves the table as it was). No
@@ -1618,7 +1617,7 @@ namespace CymeRo
         {
             foreach (DataGridViewRow dr in grdResult.Rows)
             {
-                dr.Cells[0].Value = true;
+                dr.Cells[con_grdResult_ChkSelect].Value = true;
             }
 
             grdResult.EndEdit();
@@ -1633,7 +1632,7 @@ namespace CymeRo
         {
             foreach (DataGridViewRow dr in grdResult.Rows)
             {
-                dr.Cells[0].Value = false;
+                dr.Cells[con_grdResult_ChkSelect].Value = false;
             }
 
             grdResult.EndEdit();
@@ -1658,7 +1657,7 @@ namespace CymeRo
 
             // Exact, case-sensitive match on the file name without its folder, so same-named files
             // from different folders are kept together.
-            strFileName = grdResult.Rows[grdResult.CurrentRow.Index].Cells[5].Value.ToString();
+            strFileName = grdResult.Rows[grdResult.CurrentRow.Index].Cells[con_grdResult_FileName].Value.ToString();
 
             DataView dv = new DataView(dtTable, "ファイル名 = '" + strFileName.Replace("'", "''") + "'", "", DataViewRowState.CurrentRows);
 
@@ -1681,7 +1680,7 @@ namespace CymeRo
                 return;
             }
 
-            String strWK = grdResult.Rows[grdResult.CurrentRow.Index].Cells[5].Value.ToString();
+            String strWK = grdResult.Rows[grdResult.CurrentRow.Index].Cells[con_grdResult_FileName].Value.ToString();
 
             // Keeps rows never played, regardless of the current row. The view's filter reads
             // committed values, so a count the grid is still editing in its row is committed first.
@@ -1729,7 +1728,7 @@ namespace CymeRo
             // reflects the checkboxes at that moment. Only rows in the current view are
             // considered.
             var filter = from dtRow in this.grdResult.Rows.Cast<DataGridViewRow>().Cast<DataGridViewRow>()
-             where Convert.ToBoolean(dtRow.Cells[0].Value)
+             where Convert.ToBoolean(dtRow.Cells[con_grdResult_ChkSelect].Value)
              select dtRow;
 
             if (filter.Count() == 0)
@@ -1846,22 +1845,22 @@ namespace CymeRo
                 //動画ファイル名
                 sb.Append(folderBrowserDialogOutputFile.SelectedPath);
                 sb.Append(Path.DirectorySeparatorChar);
-                sb.Append(Path.GetFileNameWithoutExtension(rowData.Cells[5].Value.ToString()));
+                sb.Append(Path.GetFileNameWithoutExtension(rowData.Cells[con_grdResult_FileName].Value.ToString()));
                 sb.Append("_");
-                sb.Append(rowData.Cells[7].Value.ToString());
+                sb.Append(rowData.Cells[con_grdResult_StartFrameNo].Value.ToString());
                 sb.Append(".avi");
 
                 // Written as Motion JPEG at the row's frame rate and the source frame size.
-                using (VideoCapture capture = new VideoCapture(rowData.Cells[4].Value?.ToString() + Path.DirectorySeparatorChar + rowData.Cells[5].Value?.ToString()))
-                using (VideoWriter writer = new VideoWriter(sb.ToString(), FourCC.MJPG, Convert.ToDouble(rowData.Cells[6].Value), new OpenCvSharp.Size(capture.FrameWidth, capture.FrameHeight), true))
+                using (VideoCapture capture = new VideoCapture(rowData.Cells[con_grdResult_FilePath].Value?.ToString() + Path.DirectorySeparatorChar + rowData.Cells[con_grdResult_FileName].Value?.ToString()))
+                using (VideoWriter writer = new VideoWriter(sb.ToString(), FourCC.MJPG, Convert.ToDouble(rowData.Cells[con_grdResult_FrameRate].Value), new OpenCvSharp.Size(capture.FrameWidth, capture.FrameHeight), true))
                 using (Mat img = new Mat())
                 {
-                    capture.PosFrames = Convert.ToInt32(rowData.Cells[7].Value);
+                    capture.PosFrames = Convert.ToInt32(rowData.Cells[con_grdResult_StartFrameNo].Value);
 
                     // PosFrames moves past each frame read, so frames from start to end inclusive
                     // are written: 300 to 750 gives 451 frames. An end at the frame count stops
                     // after the video's last frame, where Read fails.
-                    while (!(capture.PosFrames > Convert.ToInt32(rowData.Cells[8].Value)) && capture.Read(img))
+                    while (!(capture.PosFrames > Convert.ToInt32(rowData.Cells[con_grdResult_EndFrameNo].Value)) && capture.Read(img))
                     {
                         writer.Write(img);
                     }
@@ -1883,10 +1882,10 @@ namespace CymeRo
                 // analysis and results pages can.
                 switch (e.TabPageIndex)
                 {
-                    case 0:
+                    case con_tabIndex_TabPage1:
                         e.Cancel = true;
                         break;
-                    case 1:
+                    case con_tabIndex_TabPage2:
                         e.Cancel = true;
                         break;
 
@@ -1899,7 +1898,7 @@ namespace CymeRo
             switch (this.tabControl.SelectedIndex)
             {
                 //検知設定
-                case 1:
+                case con_tabIndex_TabPage2:
 
                     //マウスドラック中にキーが押された時は、ドラックを終了する。
                     if (this.blnMouseDrag)
