@@ -1321,7 +1321,7 @@ namespace CymeRo
             this.conMenuPlayCountFilter,
             this.toolStripSeparator2,
             this.conMenuFilterOff});
-            this.contextMenuStripResult.Name = "contextMenuStrip1";
+            this.contextMenuStripResult.Name = "contextMenuStripResult";
             this.contextMenuStripResult.Size = new System.Drawing.Size(273, 176);
             // 
             // conMenuAllSelect

@@ -125,7 +125,7 @@ namespace CymeRo
         }
 
         /// <summary>
-        /// ＤｏｓｔＤａｔａＳｅｔの作成処理
+        /// ＤａｔａＳｅｔの作成処理
         /// </summary>
         private void CreateDataSet()
         {
@@ -256,7 +256,6 @@ namespace CymeRo
                 using (VideoCapture capture = new VideoCapture(strMovieFullPath))
                 {
                     //開始フレーム、終了フレーム
-                    double dblFPS = capture.Fps;
                     int intFrames = capture.FrameCount;
 
                     //フレームイメージ
@@ -277,7 +276,6 @@ namespace CymeRo
                                 , MessageBoxButtons.OK
                                 , MessageBoxIcon.Error);
 
-                bmp = null;
                 // Callers rely on this throw. Their catch blocks uncheck chkArea and clear the
                 // preview after the message has been shown here.
                 throw new Exception();
@@ -545,7 +543,6 @@ namespace CymeRo
                 }
             }
 
-            iniParameter.tabPage1.mfcFiles = null;
             iniParameter.tabPage1.intFileCount = intWKCount;
             iniParameter.tabPage1.mfcFiles = new MovieFileClass[intWKCount];
 
@@ -762,7 +759,7 @@ namespace CymeRo
             // Setting Checked to a new value runs chkArea_CheckedChanged, which loads the frame
             // and this pattern's mask.
             chkArea.Checked = iniParameter.tabPage2.dcPattern[iniParameter.tabPage2.intPatternNo].blnChkArea;
-            numLength.Value = (decimal)iniParameter.tabPage2.dcPattern[iniParameter.tabPage2.intPatternNo].intCutLength;
+            numLength.Value = iniParameter.tabPage2.dcPattern[iniParameter.tabPage2.intPatternNo].intCutLength;
 
             if (chkArea.Checked)
             {
@@ -1215,8 +1212,6 @@ namespace CymeRo
                     {
                         this.grdResult.ContextMenuStrip = contextMenuStripResult;
                     }
-
-                    arWKResult = null;
                 }
 
                 _ = MessageBox.Show("解析が終了しました。"
@@ -1680,8 +1675,6 @@ namespace CymeRo
                 return;
             }
 
-            String strWK = grdResult.Rows[grdResult.CurrentRow.Index].Cells[con_grdResult_FileName].Value.ToString();
-
             // Keeps rows never played, regardless of the current row. The view's filter reads
             // committed values, so a count the grid is still editing in its row is committed first.
             foreach (DataRow dr in dtAR.Rows)
@@ -1727,7 +1720,7 @@ namespace CymeRo
             // A deferred query. Count() and foreach each re-run it over the grid rows, so it
             // reflects the checkboxes at that moment. Only rows in the current view are
             // considered.
-            var filter = from dtRow in this.grdResult.Rows.Cast<DataGridViewRow>().Cast<DataGridViewRow>()
+            var filter = from dtRow in this.grdResult.Rows.Cast<DataGridViewRow>()
              where Convert.ToBoolean(dtRow.Cells[con_grdResult_ChkSelect].Value)
              select dtRow;
 
@@ -1771,7 +1764,7 @@ namespace CymeRo
                 {
                     // Clips are written one at a time. Each runs off the UI thread, and the loop
                     // resumes on it after await.
-                    bool taskResult = await OutputMovieFileAsync(rowData);
+                    await OutputMovieFileAsync(rowData);
 
                     // Integer percent of clips done: with 3 rows the bar goes 33, 66, 100.
                     frmProgress.barProgress.Value = ((++i) * 100 / filter.Count());
