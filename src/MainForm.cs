@@ -136,31 +136,31 @@ namespace CymeRo
 
             // 最終更新日時 is a string column. CreateMovieFileList stores the DateTime as text, and
             // grdMovieFile_Leave parses it back with Convert.ToDateTime.
-            System.Data.DataTable custMF = new System.Data.DataTable("MovieFile");
-            custMF.Columns.Add("選択", typeof(bool));
-            custMF.Columns.Add("ファイル名", typeof(string));
-            custMF.Columns.Add("サイズ", typeof(long));
-            custMF.Columns.Add("最終更新日時", typeof(string));
-            dsAnalyze.Tables.Add(custMF);
+            System.Data.DataTable dtMF = new System.Data.DataTable("MovieFile");
+            dtMF.Columns.Add("選択", typeof(bool));
+            dtMF.Columns.Add("ファイル名", typeof(string));
+            dtMF.Columns.Add("サイズ", typeof(long));
+            dtMF.Columns.Add("最終更新日時", typeof(string));
+            dsAnalyze.Tables.Add(dtMF);
 
             // Column order is part of the contract. ReadDetectDoWork reads these rows by position
             // (2 flag, 3 image, 4 path, 5 name, 9 detect frame), so columns must not be inserted
             // or reordered.
-            System.Data.DataTable custAR = new System.Data.DataTable("AnalyzeResult");
-            custAR.Columns.Add("選択", typeof(bool));
-            custAR.Columns.Add("№", typeof(int));
-            custAR.Columns.Add("イメージ読込", typeof(bool));
-            custAR.Columns.Add("イメージ", typeof(Bitmap));
-            custAR.Columns.Add("パス名", typeof(string));
-            custAR.Columns.Add("ファイル名", typeof(string));
-            custAR.Columns.Add("フレームレート", typeof(double));
-            custAR.Columns.Add("開始フレーム番号", typeof(double));
-            custAR.Columns.Add("終了フレーム番号", typeof(double));
-            custAR.Columns.Add("検知フレーム番号", typeof(double));
-            custAR.Columns.Add("検知フレーム時刻", typeof(string));
-            custAR.Columns.Add("記録時間", typeof(string));
-            custAR.Columns.Add("再生回数", typeof(int));
-            dsAnalyze.Tables.Add(custAR);
+            System.Data.DataTable dtAR = new System.Data.DataTable("AnalyzeResult");
+            dtAR.Columns.Add("選択", typeof(bool));
+            dtAR.Columns.Add("№", typeof(int));
+            dtAR.Columns.Add("イメージ読込", typeof(bool));
+            dtAR.Columns.Add("イメージ", typeof(Bitmap));
+            dtAR.Columns.Add("パス名", typeof(string));
+            dtAR.Columns.Add("ファイル名", typeof(string));
+            dtAR.Columns.Add("フレームレート", typeof(double));
+            dtAR.Columns.Add("開始フレーム番号", typeof(double));
+            dtAR.Columns.Add("終了フレーム番号", typeof(double));
+            dtAR.Columns.Add("検知フレーム番号", typeof(double));
+            dtAR.Columns.Add("検知フレーム時刻", typeof(string));
+            dtAR.Columns.Add("記録時間", typeof(string));
+            dtAR.Columns.Add("再生回数", typeof(int));
+            dsAnalyze.Tables.Add(dtAR);
 
         }
 
