@@ -1349,8 +1349,8 @@ namespace CymeRo
             //バックグラウンド起動
             bw = new System.ComponentModel.BackgroundWorker();
 
-            // The worker is kept in the field and reused by btnStart_Click; btnResultLoad_Click
-            // replaces it when idle.
+            // The worker is kept in the field and run again by btnStart_Click and
+            // btnResultLoad_Click when idle.
             bw.WorkerSupportsCancellation = true;
             bw.WorkerReportsProgress = true;
 
@@ -2053,18 +2053,9 @@ namespace CymeRo
                     // A worker still running reads the loaded rows itself, as it goes by index.
                     if (!this.bw.IsBusy)
                     {
-                        bw = new System.ComponentModel.BackgroundWorker();
-
-                        // A fresh worker on each load. ReadDetectDoWork skips flagged rows, so only
-                        // the loaded rows get thumbnails read.
-                        bw.WorkerSupportsCancellation = true;
-                        bw.WorkerReportsProgress = true;
-
-                        bw.DoWork += new System.ComponentModel.DoWorkEventHandler(ReadDetectDoWork);
-                        bw.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(ReadDetectProgressChanged);
-                        bw.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(ReadDetectCompleted);
-
-                        bw.RunWorkerAsync();
+                        // The worker set up in TabPage4Initialize is run again. ReadDetectDoWork
+                        // skips flagged rows, so only the loaded rows get thumbnails read.
+                        this.bw.RunWorkerAsync();
                     }
                 }
             }
